@@ -17,8 +17,7 @@ namespace Minecraft_Downgrader__1._4._5_
             String CheckResult = DataCheck.ReadToEnd();
             DataCheck.Close();
 
-            int i = 0;
-            i = CheckResult.IndexOf("zalbelia");
+            int i = CheckResult.IndexOf("zalbelia");
 
             if (i > 0)
             {
